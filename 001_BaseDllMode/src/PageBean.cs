@@ -1,7 +1,5 @@
 using System.Data.SqlClient;
-using BaseDll.Util;
 using BaseDll.Service.File;
-using BaseDll.Service.Config;
 
 
 namespace BaseDll.Mode

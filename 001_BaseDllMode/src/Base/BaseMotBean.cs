@@ -93,9 +93,8 @@ namespace BaseDll.Mode.Base
                 return iRet;
             }
 
-            // Fields are written from offset 8, not from startPos + 8, so a nonzero startPos puts
-            // the body where it overlaps the header.
-            int tmpPos = BaseHead.HeadLength;
+            // Fields are written right after the header, from startPos + 8.
+            int tmpPos = startPos + BaseHead.HeadLength;
             //生成body报文
             foreach (TlvBean tvlNode in this.Body)
             {
@@ -142,11 +141,15 @@ namespace BaseDll.Mode.Base
                 return iRet;
             }
 
-            // Like Pack, the body is read from offset 8 whatever startPos is.
-            int nPos = BaseHead.HeadLength;
+            // Like Pack, the body is read from startPos + 8, up to startPos + TotalLength.
+            if (0 > startPos)
+            {
+                startPos = 0;
+            }
+            int nPos = startPos + BaseHead.HeadLength;
             
             //解析消息体
-            while (nPos < this.Head.TotalLength)
+            while (nPos < startPos + this.Head.TotalLength)
             {
                 try
                 {

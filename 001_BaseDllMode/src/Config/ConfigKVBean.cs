@@ -1,5 +1,4 @@
 using BaseDll.Service.File;
-using BaseDll.Util;
 
 namespace BaseDll.Mode.Config
 {

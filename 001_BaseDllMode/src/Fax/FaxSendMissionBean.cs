@@ -1,5 +1,4 @@
 using BaseDll.Mode.SC.Sms;
-using BaseDll.Tools;
 
 namespace BaseDll.Mode.Fax
 {

@@ -40,7 +40,7 @@ namespace UI.Views.AddressViews
             StringHelper.ObjToJson<BaseMOBean>(basebean, ref postdata);
             // The post blocks the calling thread until the service answers, so calling this from
             // the UI thread freezes the form for that time.
-            HttpHelper.Post("http://203.0.113.10:18001/api/Paas/GetRsp", postdata, out returndata, out contentType);
+            HttpHelper.Post(PublicConst.PaasUrl + "/api/Paas/GetRsp", postdata, out returndata, out contentType);
 
             BaseMTBean mtbean = null;
 
@@ -79,7 +79,7 @@ namespace UI.Views.AddressViews
             string contentType = string.Empty;
 
             StringHelper.ObjToJson<BaseMOBean>(basebean, ref postdata);
-            HttpHelper.Post("http://203.0.113.10:18001/api/Paas/GetRsp", postdata, out returndata, out contentType);
+            HttpHelper.Post(PublicConst.PaasUrl + "/api/Paas/GetRsp", postdata, out returndata, out contentType);
 
             BaseMTBean mtbean = null;
 
@@ -91,6 +91,46 @@ namespace UI.Views.AddressViews
             {
                 TxlContBean txlcont = null;
                 StringHelper.JsonToObj<TxlContBean>(mtbean.jasonArr[0], ref txlcont);
+                return txlcont;
+            }
+
+            return null;
+        }
+
+        /// <summary>
+        /// 按分组分页查询联系人，分组"0"为全部分组
+        /// </summary>
+        public static List<TxlContBean> GetTxlContPage(string groupid, int currentPage, int pageSize)
+        {
+            TxlContBean txlcontbean = new TxlContBean();
+            txlcontbean.Account = PublicConst.Account;
+            txlcontbean.GroupId = groupid;
+            txlcontbean.CurrentPage = currentPage;
+            txlcontbean.PageSize = pageSize;
+            string jason = string.Empty;
+            StringHelper.ObjToJson<TxlContBean>(txlcontbean, ref jason);
+
+            BaseMOBean basebean = new BaseMOBean();
+            basebean.actionName = "gettxlcontpage";
+            basebean.serviceName = "TXL";
+            basebean.jasonUser = PublicConst.Token;
+            basebean.jasonArr = new String[] { Convert.ToBase64String(Encoding.UTF8.GetBytes(jason)) };
+
+            string postdata = string.Empty;
+            string returndata = string.Empty;
+            string contentType = string.Empty;
+
+            StringHelper.ObjToJson<BaseMOBean>(basebean, ref postdata);
+            HttpHelper.Post(PublicConst.PaasUrl + "/api/Paas/GetRsp", postdata, out returndata, out contentType);
+
+            BaseMTBean mtbean = null;
+
+            StringHelper.JsonToObj<BaseMTBean>(returndata, ref mtbean);
+
+            if (mtbean != null && "0".Equals(mtbean.status) && mtbean.jasonArr.Length == 1)
+            {
+                List<TxlContBean> txlcont = null;
+                StringHelper.JsonToObj<List<TxlContBean>>(mtbean.jasonArr[0], ref txlcont);
                 return txlcont;
             }
 
@@ -122,7 +162,7 @@ namespace UI.Views.AddressViews
             string contentType = string.Empty;
 
             StringHelper.ObjToJson<BaseMOBean>(basebean, ref postdata);
-            HttpHelper.Post("http://203.0.113.10:18001/api/Paas/GetRsp", postdata, out returndata, out contentType);
+            HttpHelper.Post(PublicConst.PaasUrl + "/api/Paas/GetRsp", postdata, out returndata, out contentType);
 
             BaseMTBean mtbean = null;
 
@@ -161,7 +201,7 @@ namespace UI.Views.AddressViews
             string contentType = string.Empty;
 
             StringHelper.ObjToJson<BaseMOBean>(basebean, ref postdata);
-            HttpHelper.Post("http://203.0.113.10:18001/api/Paas/GetRsp", postdata, out returndata, out contentType);
+            HttpHelper.Post(PublicConst.PaasUrl + "/api/Paas/GetRsp", postdata, out returndata, out contentType);
 
             BaseMTBean mtbean = null;
 
@@ -199,7 +239,7 @@ namespace UI.Views.AddressViews
             string contentType = string.Empty;
 
             StringHelper.ObjToJson<BaseMOBean>(basebean, ref postdata);
-            HttpHelper.Post("http://203.0.113.10:18001/api/Paas/GetRsp", postdata, out returndata, out contentType);
+            HttpHelper.Post(PublicConst.PaasUrl + "/api/Paas/GetRsp", postdata, out returndata, out contentType);
 
             BaseMTBean mtbean = null;
 

@@ -34,7 +34,7 @@ namespace UI.Views.AddressViews
 			{
 				this.combTxlGroup.DisplayMember = "GroupName";
 				this.combTxlGroup.ValueMember = "GroupId";
-				this.combTxlGroup.DataSource = ((from x in list select new g<int, string>(x.GroupId, x.GroupName)).ToList());
+				this.combTxlGroup.DataSource = ((from x in list select new { x.GroupId, x.GroupName }).ToList());
 			}
 		}
 
@@ -58,7 +58,7 @@ namespace UI.Views.AddressViews
 				return;
 			}
 
-			string url = "http://203.0.113.10:18001/api/FileUpload/PostStream";
+			string url = UI.Base.PublicConst.PaasUrl + "/api/FileUpload/PostStream";
 			BaseDll.Mode.WebApi.UploadFileBean mode = new BaseDll.Mode.WebApi.UploadFileBean();
 			mode.Account = UI.Base.PublicConst.Account;
 			mode.Token = UI.Base.PublicConst.Token;
@@ -92,7 +92,7 @@ namespace UI.Views.AddressViews
 				string mssage = string.Empty;
 				string strcodo = string.Empty;
 				BaseDll.Base.Helper.StringHelper.ObjToJson<BaseDll.Mode.Base.BaseMOBean>(mo, ref postData);
-				BaseDll.Base.Helper.HttpHelper.Post("http://203.0.113.10:18001/api/Paas/GetRsp", postData, out mssage, out strcodo, true, null);
+				BaseDll.Base.Helper.HttpHelper.Post(UI.Base.PublicConst.PaasUrl + "/api/Paas/GetRsp", postData, out mssage, out strcodo, true, null);
 				respMode = null;
 				BaseDll.Base.Helper.StringHelper.JsonToObj<BaseDll.Mode.Base.BaseMTBean>(mssage, ref respMode);
 				if(respMode != null)

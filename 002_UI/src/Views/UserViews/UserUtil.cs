@@ -34,7 +34,7 @@ namespace UI.Views.UserViews
             string status = string.Empty;
             StringHelper.ObjToJson<BaseMOBean>(moBean, ref moJson);
 
-            HttpHelper.Post("http://203.0.113.10:18001/api/Paas/GetRsp", moJson, out mtJson, out status, true);
+            HttpHelper.Post(PublicConst.PaasUrl + "/api/Paas/GetRsp", moJson, out mtJson, out status, true);
             BaseMTBean mtBean = null;
             StringHelper.JsonToObj<BaseMTBean>(mtJson, ref mtBean);
 
@@ -64,7 +64,7 @@ namespace UI.Views.UserViews
             string status = string.Empty;
             StringHelper.ObjToJson<BaseMOBean>(moBean, ref moJson);
 
-            HttpHelper.Post("http://203.0.113.10:18001/api/Paas/GetRsp", moJson, out mtJson, out status, true);
+            HttpHelper.Post(PublicConst.PaasUrl + "/api/Paas/GetRsp", moJson, out mtJson, out status, true);
         }
 
         public static void AddUser106(User106Bean bean)
@@ -84,7 +84,7 @@ namespace UI.Views.UserViews
             string status = string.Empty;
             StringHelper.ObjToJson<BaseMOBean>(moBean, ref moJson);
 
-            HttpHelper.Post("http://203.0.113.10:18001/api/Paas/GetRsp", moJson, out mtJson, out status, true);
+            HttpHelper.Post(PublicConst.PaasUrl + "/api/Paas/GetRsp", moJson, out mtJson, out status, true);
         }
     }
 }

@@ -117,7 +117,7 @@ namespace UI.Views.VoiceViews
              string pmiJsonStr = string.Empty;
              string statusStr = string.Empty;
              StringHelper.ObjToJson(basemo, ref jannoncsStr);
-             HttpHelper.Post("http://203.0.113.10:18001/api/Paas/GetRsp", jannoncsStr, out pmiJsonStr, out statusStr);
+             HttpHelper.Post(PublicConst.PaasUrl + "/api/Paas/GetRsp", jannoncsStr, out pmiJsonStr, out statusStr);
             BaseMTBean basemt = null;
             StringHelper.JsonToObj(pmiJsonStr, ref basemt);
             // The reply is used only when status is "0" and it carries exactly two entries. The
@@ -354,7 +354,7 @@ namespace UI.Views.VoiceViews
             string pmiJsonStr=string.Empty;
             string statusStr=string.Empty;
             StringHelper.ObjToJson(baseMoBean, ref jannoncsStr);
-            HttpHelper.Post("http://203.0.113.10:18001/api/Paas/GetRsp", jannoncsStr, out pmiJsonStr, out statusStr);
+            HttpHelper.Post(PublicConst.PaasUrl + "/api/Paas/GetRsp", jannoncsStr, out pmiJsonStr, out statusStr);
             BaseMTBean basemt = null;
             StringHelper.JsonToObj(pmiJsonStr, ref basemt);
             // A reply counts only when status is "0" with exactly one entry. "1" means the balance

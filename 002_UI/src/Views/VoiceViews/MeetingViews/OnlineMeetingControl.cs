@@ -5,7 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 using UI.Base;
 using BaseDll.Mode.User;
-using BaseDll.Mode.Strategy;
 using BaseDll.Mode.Base;
 using BaseDll.Base.Helper;
 using BaseDll.Mode.Meeting;
@@ -42,7 +41,7 @@ namespace UI.Views.VoiceViews.MeetingViews
 
             string resultJson;
             string msg;
-            HttpHelper.Post("http://203.0.113.10:18001/api/Paas/GetRsp", oldJson, out resultJson, out msg, true, null);
+            HttpHelper.Post(PublicConst.PaasUrl + "/api/Paas/GetRsp", oldJson, out resultJson, out msg, true, null);
 
             BaseMTBean result = null;
             StringHelper.JsonToObj(resultJson, ref result);

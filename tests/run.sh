@@ -1,6 +1,11 @@
 #!/usr/bin/env bash
-# The one test command: builds the solution and runs the tests under Mono.
+# The one test command: builds the solution, starts the stand-ins in stubs/, runs the tests under
+# Mono, and stops the stand-ins.
 set -eu
 cd "$(dirname "$0")/.."
 dotnet build BackEnd.sln
+mono stubs/PaasServer/bin/Debug/net48/PaasServer.exe &
+paas=$!
+trap 'kill $paas' EXIT
+for i in $(seq 100); do (echo > /dev/tcp/127.0.0.1/18001) 2>/dev/null && break; sleep 0.1; done
 dotnet test tests/Tests.csproj --no-build

@@ -6,6 +6,10 @@ cd "$(dirname "$0")/.."
 dotnet build BackEnd.sln
 mono stubs/PaasServer/bin/Debug/net48/PaasServer.exe &
 paas=$!
-trap 'kill $paas' EXIT
-for i in $(seq 100); do (echo > /dev/tcp/127.0.0.1/18001) 2>/dev/null && break; sleep 0.1; done
+dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll &
+sql=$!
+trap 'kill $paas $sql' EXIT
+for port in 18001 1433; do
+  for i in $(seq 100); do (echo > /dev/tcp/127.0.0.1/$port) 2>/dev/null && break; sleep 0.1; done
+done
 dotnet test tests/Tests.csproj --no-build

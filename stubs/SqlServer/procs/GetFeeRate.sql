@@ -1,0 +1,1 @@
+SELECT * FROM FeeRateBean WHERE Channel = @Channel AND FeeMaxLen >= @MinLen ORDER BY Idx;

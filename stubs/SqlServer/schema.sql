@@ -1,0 +1,2 @@
+CREATE TABLE FeeRateBean (Idx INTEGER PRIMARY KEY, Sid INT, Optype NVARCHAR(10), Account NVARCHAR(50), ProductType NVARCHAR(20), Channel NVARCHAR(50), FeeRate DECIMAL(10, 3), CommonSmsFeeLen INT, LongSmsFeeLen INT, FeeMaxLen INT);
+CREATE TABLE CheckPhoneNumBean (Id INTEGER PRIMARY KEY, Account NVARCHAR(50), Phonenum NVARCHAR(20), Checkcode NVARCHAR(10));

@@ -17,6 +17,7 @@ namespace Tests
     /// <summary>
     /// The client's requests against the PaaS stand-in, which tests/run.sh starts.
     /// </summary>
+    [Collection("PaaS stand-in")]
     public class PaasTests
     {
         public PaasTests()

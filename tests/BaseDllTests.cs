@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Text;
+using BaseDll.Base.Def;
 using BaseDll.Base.Helper;
 using BaseDll.Mode.Base;
 using BaseDll.Mode.DC;
@@ -57,13 +58,20 @@ namespace Tests
         [Fact]
         public void AccountFeeShownInWholeUnits()
         {
-            AccountFeeBean fee = new AccountFeeBean { Money = 2500, Feesms = 50 };
+            AccountFeeBean fee = new AccountFeeBean { Account = "a1", Money = 2500, Feesms = 50 };
             string body = fee.GetBodyString1();
-            Assert.StartsWith("Account:0$Money:2.5$Feesms:0.05$", body);
+            Assert.StartsWith("Account:a1$Money:2.5$Feesms:0.05$", body);
             AccountFeeBean1 whole = AccountFeeBean1.GetObj(new AccountFeeBean { Account = "a1", Money = 12345, Feeliuliangfree = 1000 });
             Assert.Equal("a1", whole.Account);
             Assert.Equal(12.345f, whole.Money);
             Assert.Equal(1f, whole.Feeliuliangfree);
+        }
+
+        [Fact]
+        public void StatusCodesAreDistinct()
+        {
+            var codes = typeof(ConstStatus).GetFields().Select(f => (string)f.GetValue(null)).ToList();
+            Assert.Equal(codes.Count, codes.Distinct().Count());
         }
 
         [Fact]

@@ -78,13 +78,19 @@ namespace Tests
         public void SubmitBeanInsertsUpdatesAndDeletes()
         {
             CheckPhoneNumBean bean = new CheckPhoneNumBean { Id = 9001, Account = "bean", Phonenum = "13700000000", Checkcode = "1111" };
-            List<string> where = new List<string> { "Id" };
+            List<string> where = new List<string> { "Id", "Account" };
             Assert.Equal(1, SqlHelper.Submit(Conn, bean, (int)SubmitType.INSERT));
             bean.Checkcode = "2222";
             Assert.Equal(1, SqlHelper.Submit(Conn, bean, (int)SubmitType.UPDATE, null, null, where));
             Assert.Equal("2222", SqlHelper.GetScalar(Conn, "select Checkcode from CheckPhoneNumBean where Id = 9001"));
             Assert.Equal(1, SqlHelper.Submit(Conn, bean, (int)SubmitType.DELETE, null, null, where));
             Assert.Null(SqlHelper.GetScalar(Conn, "select Checkcode from CheckPhoneNumBean where Id = 9001"));
+
+            // With no where list the statement takes every row of the table.
+            SqlHelper.Submit(Conn, "create table PhoneCopy (Id INT, Account NVARCHAR(50), Phonenum NVARCHAR(20), Checkcode NVARCHAR(10))");
+            Assert.Equal(1, SqlHelper.Submit(Conn, bean, (int)SubmitType.INSERT, "PhoneCopy"));
+            Assert.Equal(1, SqlHelper.Submit(Conn, bean, (int)SubmitType.UPDATE, "PhoneCopy"));
+            Assert.Equal(1, SqlHelper.Submit(Conn, bean, (int)SubmitType.DELETE, "PhoneCopy"));
         }
     }
 }

@@ -78,7 +78,9 @@ namespace BaseDll.Mode.Base
             // the request's id.
             if (IsRequest)
             {
-                SequnceId = Interlocked.Increment(ref InnerSeqId);
+                // A thread that increments past Int32.MaxValue before the reset below gets 0, not a
+                // negative id.
+                SequnceId = Interlocked.Increment(ref InnerSeqId) & Int32.MaxValue;
                 // When the counter reaches Int32.MaxValue it is set back to 0 so the next request
                 // gets 1.
                 if (Int32.MaxValue == SequnceId)

@@ -179,8 +179,9 @@ namespace BaseDll.Mode.DC
         public int Feeliuliangfree;
 
         /// <summary>
-        /// Writes the public fields as "Name:value" pairs joined by "$", each divided by 1000, e.g.
-        /// Money 2500 gives "Money:2.5". The order of GetFields is not guaranteed.
+        /// Writes the public fields as "Name:value" pairs joined by "$", each amount divided by 1000,
+        /// e.g. Money 2500 gives "Money:2.5", and Account as it is. The order of GetFields is not
+        /// guaranteed.
         /// </summary>
         public string GetBodyString1()
         {
@@ -201,12 +202,12 @@ namespace BaseDll.Mode.DC
               
                 if (body.Length == 0)
                 {
-                    body.Append(f.Name).Append(":").Append((Convert.ToDouble(f.GetValue(this)) / 1000.0));
+                    body.Append(f.Name).Append(":").Append(f.FieldType == typeof(string) ? f.GetValue(this) : Convert.ToDouble(f.GetValue(this)) / 1000.0);
                 }
                 else
                 {
                     body.Append("$");
-                    body.Append(f.Name).Append(":").Append((Convert.ToDouble(f.GetValue(this)) / 1000.0));
+                    body.Append(f.Name).Append(":").Append(f.FieldType == typeof(string) ? f.GetValue(this) : Convert.ToDouble(f.GetValue(this)) / 1000.0);
                 }
             }
             return body.ToString();

@@ -35,14 +35,17 @@ namespace BaseDll.Mode.DC.Filter
             }
             StringBuilder body = new StringBuilder(300);
             Type objType = this.GetType();
-            // Idx is written first, so the length test below is never zero and every property gets
-            // a "$" in front. Idx is also a property, so it shows up a second time, e.g.
-            // "Idx:5$Idx:5$Sid:2$Optype:A".
+            // Idx is written first, so the length test below is never zero and every other property
+            // gets a "$" in front, e.g. "Idx:5$Sid:2$Optype:A".
             body.Append("Idx").Append(":").Append(Idx);
             // Reflection covers only public properties, so public fields such as those of
             // AccountFeeBean are left out. The order of GetProperties is not guaranteed.
             foreach (System.Reflection.PropertyInfo p in objType.GetProperties())
             {
+                if (p.Name.Equals("Idx"))
+                {
+                    continue;
+                }
                 if (body.Length == 0)
                 {
                     body.Append(p.Name).Append(":").Append(p.GetValue(this, null));

@@ -67,7 +67,7 @@ namespace BaseDll.Base.Def
         /// </summary>
         public const string Code_NotExist = "200001";
         public const string Sinature_NotEquals = "200002";
-        public const string Ent_AlreadyExist = "200001";
+        public const string Ent_AlreadyExist = "200003";
 
         /// <summary>
         /// 用户处理错误

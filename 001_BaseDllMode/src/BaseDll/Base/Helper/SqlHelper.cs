@@ -306,22 +306,23 @@ namespace BaseDll.Base.Helper {
                     if (val != null) {
                         if (skipStr.Contains(f.Name)) continue;
                         sb.Append(f.Name).Append("='").Append(SqlValue(val)).Append("',");
-                        if (whereStr != null && whereStr.Contains(f.Name)) sbVal.Append(f.Name).Append("='").Append(SqlValue(val)).Append("',");
+                        if (whereStr != null && whereStr.Contains(f.Name)) sbVal.Append(f.Name).Append("='").Append(SqlValue(val)).Append("' and ");
                     }
                 }
-                sb.Remove(sb.Length - 1, 1).Append(sbVal.Remove(sbVal.Length - 1, 1));
+                // Conditions are joined with " and "; the last one's closing quote stops the trim.
+                sb.Remove(sb.Length - 1, 1).Append(sbVal.ToString().TrimEnd(' ', 'a', 'n', 'd'));
             } else if ((int)SubmitType.DELETE == type) {
-                if (whereStr != null) sb.Append(" where ");
+                if (whereStr != null) sbVal.Append(" where ");
                 foreach (FieldInfo f in clsType.GetFields()) {
                     val = f.GetValue(bean);
                     if (val != null) {
                         if (skipStr.Contains(f.Name)) continue;
-                        if (whereStr != null && whereStr.Contains(f.Name)) sb.Append(f.Name).Append("='").Append(SqlValue(val)).Append("',");
+                        if (whereStr != null && whereStr.Contains(f.Name)) sbVal.Append(f.Name).Append("='").Append(SqlValue(val)).Append("' and ");
                     }
                 }
-                sb.Remove(sb.Length - 1, 1);
+                sb.Append(sbVal.ToString().TrimEnd(' ', 'a', 'n', 'd'));
             }
-            logger.Error(sb.ToString());
+            logger.Debug(sb.ToString());
             return Submit(connectStr, sb.ToString());
         }
         #endregion

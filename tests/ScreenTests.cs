@@ -94,6 +94,11 @@ namespace Tests
             string[][] rows = OnlineMeetings().Single(m => m.Any(row => row[0] == first));
             Assert.Equal(new[] { host + "主持人", first + "参与人员", second + "参与人员" }, rows.Select(row => row[0] + row[2]));
 
+            Get<RadioButton>(meeting, "radMobile").Text = "";
+            Get<RadioButton>(meeting, "radOffice").Text = host;
+            Assert.Equal("主叫号码还未设置", Modal(Get<Button>(meeting, "btnSubmit").PerformClick));
+            Get<RadioButton>(meeting, "radMobile").Text = host;
+
             Get<TextBox>(meeting, "txtmob1").Text = " ";
             Get<TextBox>(meeting, "txtmob2").Text = "";
             Get<TextBox>(meeting, "txtZcrName").Text = "张三";
@@ -102,12 +107,13 @@ namespace Tests
             Assert.DoesNotContain(OnlineMeetings().SelectMany(m => m), row => row[1].Contains(topic));
         }
 
-        static string Import(string extension, string mobile, out PutInAddressControl put)
+        static string Import(string extension, string mobile, out PutInAddressControl put, bool noGroup = false)
         {
-            string path = Path.Combine(Path.GetTempPath(), mobile + extension);
+            string path = Path.Combine(Path.GetTempPath(), "Book" + mobile + extension);
             File.WriteAllText(path, "王五," + mobile + "\n");
             put = Show(new PutInAddressControl());
             Get<OpenFileDialog>(put, "openFileDialog1").FileName = path;
+            if (noGroup) Get<ComboBox>(put, "combTxlGroup").DataSource = null;
             return Modal(Get<Button>(put, "BtnSubmit").PerformClick);
         }
 
@@ -126,6 +132,7 @@ namespace Tests
 
             mobile = NewNumber();
             Assert.Equal("短信号码文件必须是.csv格式", Import(".txt", mobile, out put));
+            Assert.Equal("请选择分组", Import(".csv", mobile, out put, true));
             Assert.False(Lists(new AddressBookControl("0"), mobile));
         }
 

@@ -22,6 +22,7 @@ namespace Tests
         [InlineData(50, 1)]
         [InlineData(100, 2)]
         [InlineData(310, 6)]
+        [InlineData(600, 10)]
         public void CountSmsFeeCountsParts(int length, int parts)
         {
             Models.SmsInfo sms = new Models.SmsInfo { Channel = "1", Content = new string('字', length) };

@@ -138,9 +138,13 @@ namespace UI.Services
                     // characters that is 5 * 2 = 10.
                     MobileNum = (int)System.Math.Ceiling((double)ChannelInfo.FeeMaxLen / ChannelInfo.LongSmsFeeLen) * (int)System.Math.Floor((double)mtreq.Content.Length / ChannelInfo.FeeMaxLen);
                     int n1 = 0;
-                    // The remainder after the full blocks costs one part if it fits
-                    // CommonSmsFeeLen; the int division inside Floor already truncates.
-                    if (((mtreq.Content.Length - (System.Math.Floor((double)(mtreq.Content.Length / ChannelInfo.FeeMaxLen)) * ChannelInfo.FeeMaxLen)) <= ChannelInfo.CommonSmsFeeLen))
+                    // The remainder after the full blocks costs nothing when it is empty, one part
+                    // if it fits CommonSmsFeeLen; the int division inside Floor already truncates.
+                    if (0 == mtreq.Content.Length % ChannelInfo.FeeMaxLen)
+                    {
+                        n1 = 0;
+                    }
+                    else if (((mtreq.Content.Length - (System.Math.Floor((double)(mtreq.Content.Length / ChannelInfo.FeeMaxLen)) * ChannelInfo.FeeMaxLen)) <= ChannelInfo.CommonSmsFeeLen))
                     {
                         n1 = 1;
                     }

@@ -104,15 +104,14 @@ namespace UI.Services
                     y2 = random.Next(bmp.Height);
 
                     //使用 给定宽度 和 颜色属性的Pen(钢笔)对象 在指定的两个点之间画一条线
-                    g.DrawLine(new Pen(Color.FromArgb(random.Next()), 1), x1, y1, x2, y2);
+                    using (Pen pen = new Pen(Color.FromArgb(random.Next()), 1))
+                        g.DrawLine(pen, x1, y1, x2, y2);
                 }
 
                 //验证码字体，大小，字体风格
-                Font font = new System.Drawing.Font("Times New Roman", 14, (System.Drawing.FontStyle.Bold));
-
+                using (Font font = new System.Drawing.Font("Times New Roman", 14, (System.Drawing.FontStyle.Bold)))
                 //颜色渲染器
-                System.Drawing.Drawing2D.LinearGradientBrush brush = new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(0, 0, bmp.Width, bmp.Height), Color.Blue, Color.DarkRed, 1.2F, true);
-
+                using (System.Drawing.Drawing2D.LinearGradientBrush brush = new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(0, 0, bmp.Width, bmp.Height), Color.Blue, Color.DarkRed, 1.2F, true))
                 // Characters step 15 pixels apart from x = 2, inside the 20-pixel-per-character
                 // width.
                 for (i = 0; i < checkCode.Length; i++)
@@ -122,7 +121,8 @@ namespace UI.Services
                 }
                 
                 //在指定的区域，使用 指定样式 和 颜色 绘制一个长方形
-                g.DrawRectangle(new Pen(System.Drawing.Color.Silver), 0, 0, bmp.Width - 1, bmp.Height - 1);
+                using (Pen border = new Pen(System.Drawing.Color.Silver))
+                    g.DrawRectangle(border, 0, 0, bmp.Width - 1, bmp.Height - 1);
 
                 ms = new System.IO.MemoryStream();
                 // The stream is left positioned at its end; callers reading it must seek back to 0

@@ -40,7 +40,7 @@ namespace UI.Views.AddressViews
 
 		private void BtnSearch_Click(object sender, EventArgs e)
 		{
-			this.openFileDialog1.InitialDirectory = Application.ExecutablePath;
+			this.openFileDialog1.InitialDirectory = Application.StartupPath;
 			this.openFileDialog1.Filter = "所有文件(*.*)|*.*";
 			if (this.openFileDialog1.ShowDialog() == DialogResult.OK)
 			{
@@ -57,13 +57,18 @@ namespace UI.Views.AddressViews
 				MessageBox.Show("短信号码文件必须是.csv格式");
 				return;
 			}
+			if (this.combTxlGroup.SelectedValue == null)
+			{
+				MessageBox.Show("请选择分组");
+				return;
+			}
 
 			string url = UI.Base.PublicConst.PaasUrl + "/api/FileUpload/PostStream";
 			BaseDll.Mode.WebApi.UploadFileBean mode = new BaseDll.Mode.WebApi.UploadFileBean();
 			mode.Account = UI.Base.PublicConst.Account;
 			mode.Token = UI.Base.PublicConst.Token;
 			mode.ServiceType = "txlcsv";
-			System.IO.FileStream fileStream = System.IO.File.OpenRead(upfilePath);
+			System.IO.FileStream fileStream = System.IO.File.OpenRead(this.openFileDialog1.FileName);
 			byte[] mContent = new byte[fileStream.Length];
 			fileStream.Read(mContent, 0, mContent.Length);
 			fileStream.Close();
@@ -112,6 +117,10 @@ namespace UI.Views.AddressViews
 				{
 					MessageBox.Show("文件上传异常，请稍候再试！");
 				}
+			}
+			else
+			{
+				MessageBox.Show("文件上传异常，请稍候再试！");
 			}
 		}
 

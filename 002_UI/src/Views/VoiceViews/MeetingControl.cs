@@ -95,7 +95,7 @@ namespace UI.Views.VoiceViews
             this.panelAddMobile.Height = 60;//  panelAddMobile
             this.groupWebSend.Height = 450;// groupWebSend
             this.panMid.Height = 700;//panMid
-            // The shared counter is reset here so that a new control starts with only the first
+            // The counter is reset here so that a new control starts with only the first
             // number row shown. This matches the four panels hidden below.
             addCount = 0;
             this.panelAdd1.Visible = false;
@@ -147,13 +147,12 @@ namespace UI.Views.VoiceViews
                 comboBoxChannel.DataSource = dt;
         }
         /// <summary>
-        /// addCount is static, so every MeetingControl instance shares it. Only the constructor
-        /// resets it to zero. Each btnAdd click reveals one more row, and clicks after the fourth
+        /// addCount belongs to this MeetingControl. Only the constructor resets it to zero. Each btnAdd click reveals one more row, and clicks after the fourth
         /// match no case and do nothing. With txtmob1 always shown, that allows five numbers. After
         /// four clicks panelAddMobile is 60 + 4 × 30 = 180 high and groupWebSend is 450 + 4 × 30 =
         /// 570.
         /// </summary>
-        static int addCount=0;
+        int addCount=0;
         private void btnAdd_Click(object sender, EventArgs e)
         {
             addCount++;
@@ -227,9 +226,8 @@ namespace UI.Views.VoiceViews
         /// <param name="e"></param>
         private void btnSubmit_Click(object sender, EventArgs e)
         {
-            // This passes if any one of the three numbers is non-blank, whichever radio button is
-            // checked.
-            if (radMobile.Text.Trim().Length < 1 && radOffice.Text.Trim().Length < 1 && radHome.Text.Trim().Length < 1)
+            // The checked number must be non-blank; with none checked the branch below refuses.
+            if ((radMobile.Checked && radMobile.Text.Trim().Length < 1) || (radOffice.Checked && radOffice.Text.Trim().Length < 1) || (radHome.Checked && radHome.Text.Trim().Length < 1))
             {
                 MessageBox.Show("主叫号码还未设置");
                 return;
@@ -413,8 +411,9 @@ namespace UI.Views.VoiceViews
         }
 
         /// <summary>
-        /// A new dialog and a new subscription are created on every click. ShowDialog blocks until
-        /// the dialog closes, so addType stays fixed while it is open.
+        /// A new dialog and a new subscription are created on every click, and the dialog is
+        /// disposed once it closes. ShowDialog blocks until the dialog closes, so addType stays
+        /// fixed while it is open.
         /// </summary>
         private void btnMob1_Click(object sender, EventArgs e)
         {
@@ -423,6 +422,7 @@ namespace UI.Views.VoiceViews
             frm.SendEvent += new UI.AddressList.Message(GetMessage);  
             frm.ShowDialog();
             DialogResult dialogRes = frm.DialogResult;
+            frm.Dispose();
         }
 
         private void btnMob2_Click(object sender, EventArgs e)
@@ -432,6 +432,7 @@ namespace UI.Views.VoiceViews
             frm.SendEvent += new UI.AddressList.Message(GetMessage);
             frm.ShowDialog();
             DialogResult dialogRes = frm.DialogResult;
+            frm.Dispose();
         }
 
         private void btnMob3_Click(object sender, EventArgs e)
@@ -441,6 +442,7 @@ namespace UI.Views.VoiceViews
             frm.SendEvent += new UI.AddressList.Message(GetMessage);
             frm.ShowDialog();
             DialogResult dialogRes = frm.DialogResult;
+            frm.Dispose();
         }
 
         private void btnMob4_Click(object sender, EventArgs e)
@@ -450,6 +452,7 @@ namespace UI.Views.VoiceViews
             frm.SendEvent += new UI.AddressList.Message(GetMessage);
             frm.ShowDialog();
             DialogResult dialogRes = frm.DialogResult;
+            frm.Dispose();
         }
 
         private void btnMob5_Click(object sender, EventArgs e)
@@ -459,6 +462,7 @@ namespace UI.Views.VoiceViews
             frm.SendEvent += new UI.AddressList.Message(GetMessage);
             frm.ShowDialog();
             DialogResult dialogRes = frm.DialogResult;
+            frm.Dispose();
         }
 
         /// <summary>

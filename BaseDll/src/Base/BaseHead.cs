@@ -1,3 +1,4 @@
+using BaseDll.Base.Def;
 using BaseDll.Mode;
 using BaseDll.Service.File;
 using System;
@@ -107,11 +108,11 @@ namespace BaseDll.Mode.Base
             }
             catch (Exception ex)
             {
-                logger.Warn("Pack Exception:" + ex.Message + " ErrorCode:" + 1001);
-                return 1001;
+                logger.Warn("Pack Exception:" + ex.Message + " ErrorCode:" + PaasStatus.HeadPackErr);
+                return PaasStatus.HeadPackErr;
             }
 
-            return 0;
+            return PaasStatus.Success;
         }
 
         /// <summary>
@@ -127,11 +128,11 @@ namespace BaseDll.Mode.Base
             {
                 startPos = 0;
             }
-            // At least 8 bytes must remain from startPos, else 1002 with nothing read.
+            // At least 8 bytes must remain from startPos, else PaasStatus.HeadLength with nothing read.
             if (indata == null || (startPos + HeadLength) > indata.Length)
             {
                 logger.Warn("解析的字节数组，长度不足");
-                return 1002;
+                return PaasStatus.HeadLength;
             }
 
             //反序列化报文头
@@ -154,10 +155,10 @@ namespace BaseDll.Mode.Base
             }
             catch (Exception ex)
             {
-                logger.Warn("UnPack Exception:" + ex.Message + " ErrorCode:" + 1003);
-                return 1003;
+                logger.Warn("UnPack Exception:" + ex.Message + " ErrorCode:" + PaasStatus.HeadUnPackErr);
+                return PaasStatus.HeadUnPackErr;
             }
-            return 0;
+            return PaasStatus.Success;
         }
         #endregion
 

@@ -1,3 +1,4 @@
+using BaseDll.Base.Def;
 using BaseDll.Mode;
 using BaseDll.Service.File;
 using System;
@@ -55,15 +56,15 @@ namespace BaseDll.Mode.Base
             else
             {
                 int tlvLen = 0;
-                foreach (TlvBean tvlNode in this.Body)
+                foreach (TlvBean tlvNode in this.Body)
                 {
                     // Null entries and fields with Len 0 or less are left out of both the length
                     // and the output.
-                    if (tvlNode != null && 0 < tvlNode.Len)
+                    if (tlvNode != null && 0 < tlvNode.Len)
                     {
                         // Each field costs 4 bytes of type plus 4 of length plus its value, e.g. a
                         // 5-byte value adds 13.
-                        tlvLen += 8 + tvlNode.Len;
+                        tlvLen += 8 + tlvNode.Len;
                     }
                 }
                 // Set before the buffer check so the buffer is sized to header plus all fields.
@@ -88,7 +89,7 @@ namespace BaseDll.Mode.Base
 
             //生成head报文
             int iRet = this.Head.Pack(ref outdata, startPos);
-            if (iRet != 0)
+            if (iRet != PaasStatus.Success)
             {
                 return iRet;
             }
@@ -96,47 +97,47 @@ namespace BaseDll.Mode.Base
             // Fields are written right after the header, from startPos + 8.
             int tmpPos = startPos + BaseHead.HeadLength;
             //生成body报文
-            foreach (TlvBean tvlNode in this.Body)
+            foreach (TlvBean tlvNode in this.Body)
             {
-                if (tvlNode != null && 0 < tvlNode.Len)
+                if (tlvNode != null && 0 < tlvNode.Len)
                 {
                     try
                     {
                         // Type and length are written big-endian: BitConverter gives host order
                         // and the 4 bytes are then reversed.
-                        System.Buffer.BlockCopy(BitConverter.GetBytes(tvlNode.Type), 0, outdata, tmpPos, 4);
+                        System.Buffer.BlockCopy(BitConverter.GetBytes(tlvNode.Type), 0, outdata, tmpPos, 4);
                         Array.Reverse(outdata, tmpPos, 4);
                         tmpPos += 4;
-                        System.Buffer.BlockCopy(BitConverter.GetBytes(tvlNode.Len), 0, outdata, tmpPos, 4);
+                        System.Buffer.BlockCopy(BitConverter.GetBytes(tlvNode.Len), 0, outdata, tmpPos, 4);
                         Array.Reverse(outdata, tmpPos, 4);
                         tmpPos += 4;
                         // Copies exactly Len bytes, so Value must hold at least Len bytes or the
-                        // copy throws and 1005 is returned.
-                        System.Buffer.BlockCopy(tvlNode.Value, 0, outdata, tmpPos, tvlNode.Len);
-                        tmpPos += tvlNode.Len;
+                        // copy throws and BodyPackErr is returned.
+                        System.Buffer.BlockCopy(tlvNode.Value, 0, outdata, tmpPos, tlvNode.Len);
+                        tmpPos += tlvNode.Len;
                     }
                     catch (Exception ex)
                     {
-                        logger.Warn("Pack Body Exception:" + ex.Message + " Tvl:" + tvlNode.Type + "|" + tvlNode.Len + "异常！");
-                        return 1005;
+                        logger.Warn("Pack Body Exception:" + ex.Message + " Tvl:" + tlvNode.Type + "|" + tlvNode.Len + "异常！");
+                        return PaasStatus.BodyPackErr;
                     }
                 }
             }
 
-            return 0;
+            return PaasStatus.Success;
         }
 
        
 
         /// <summary>
-        /// Fills Head and Body from indata; returns 0, or the header's error code, or 1004 for a
-        /// bad field.
+        /// Fills Head and Body from indata; returns Success, or the header's error code, or
+        /// BodyUnPackErr for a bad field.
         /// </summary>
         public int UnPack(byte[] indata, int startPos = 0)
         {
             //解析消息头
             int iRet = this.Head.UnPack(indata, startPos);
-            if (iRet != 0)
+            if (iRet != PaasStatus.Success)
             {
                 return iRet;
             }
@@ -167,7 +168,7 @@ namespace BaseDll.Mode.Base
                     if (tlvHead.Len < 0 || tlvHead.Len > indata.Length - nPos)
                     {
                         logger.Warn("UnPack Tvl Len invalid:" + tlvHead.Type + "|" + tlvHead.Len);
-                        return 1004;
+                        return PaasStatus.BodyUnPackErr;
                     }
                     //解Tvl Value
                     tlvHead.Value = new byte[tlvHead.Len];
@@ -179,11 +180,11 @@ namespace BaseDll.Mode.Base
                 catch (Exception ex)
                 {
                     logger.Warn("UnPack Exception:" + ex.Message);
-                    return 1004;
+                    return PaasStatus.BodyUnPackErr;
                 }
             }
 
-            return 0;
+            return PaasStatus.Success;
         }
 
         

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using BaseDll.Mode.TXL;
+using BaseDll.Base.Def;
 using BaseDll.Base.Helper;
 using BaseDll.Mode.Base;
 using UI.Base;
@@ -48,7 +49,7 @@ namespace UI.Views.AddressViews
 
             // A successful list reply must carry exactly one payload string; any other count, a
             // nonzero status or an unparsable reply yields null rather than an empty list.
-            if (mtbean != null && "0".Equals(mtbean.status) && mtbean.jasonArr.Length == 1)
+            if (mtbean != null && ConstStatus.Success.Equals(mtbean.status) && mtbean.jasonArr.Length == 1)
             {
                 List<TxlGroupBean> txlgroup = null;
                 StringHelper.JsonToObj<List<TxlGroupBean>>(mtbean.jasonArr[0], ref txlgroup);
@@ -87,7 +88,7 @@ namespace UI.Views.AddressViews
 
             // Returns null both on service failure and when the reply does not hold exactly one
             // payload string, so callers cannot tell the two apart.
-            if (mtbean != null && "0".Equals(mtbean.status) && mtbean.jasonArr.Length == 1)
+            if (mtbean != null && ConstStatus.Success.Equals(mtbean.status) && mtbean.jasonArr.Length == 1)
             {
                 TxlContBean txlcont = null;
                 StringHelper.JsonToObj<TxlContBean>(mtbean.jasonArr[0], ref txlcont);
@@ -127,7 +128,7 @@ namespace UI.Views.AddressViews
 
             StringHelper.JsonToObj<BaseMTBean>(returndata, ref mtbean);
 
-            if (mtbean != null && "0".Equals(mtbean.status) && mtbean.jasonArr.Length == 1)
+            if (mtbean != null && ConstStatus.Success.Equals(mtbean.status) && mtbean.jasonArr.Length == 1)
             {
                 List<TxlContBean> txlcont = null;
                 StringHelper.JsonToObj<List<TxlContBean>>(mtbean.jasonArr[0], ref txlcont);
@@ -169,7 +170,7 @@ namespace UI.Views.AddressViews
             StringHelper.JsonToObj<BaseMTBean>(returndata, ref mtbean);
 
             // Success depends only on a status of "0"; any payload the reply carries is ignored.
-            if (mtbean != null && "0".Equals(mtbean.status))
+            if (mtbean != null && ConstStatus.Success.Equals(mtbean.status))
             {
                 return true;
             }
@@ -207,7 +208,7 @@ namespace UI.Views.AddressViews
 
             StringHelper.JsonToObj<BaseMTBean>(returndata, ref mtbean);
 
-            if (mtbean != null && "0".Equals(mtbean.status))
+            if (mtbean != null && ConstStatus.Success.Equals(mtbean.status))
             {
                 return true;
             }
@@ -247,7 +248,7 @@ namespace UI.Views.AddressViews
 
             // Only the status is checked, so the reply gives the caller no id for the newly added
             // group.
-            if (mtbean != null && "0".Equals(mtbean.status))
+            if (mtbean != null && ConstStatus.Success.Equals(mtbean.status))
             {
                 return true;
             }

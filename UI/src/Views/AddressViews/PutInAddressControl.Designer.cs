@@ -80,7 +80,7 @@ namespace UI.Views.AddressViews
 			BaseDll.Base.Helper.HttpHelper.Post(url, jsonMsg, out message, out statusCode, true, null);
 			BaseDll.Mode.Base.BaseMTBean respMode = null;
 			BaseDll.Base.Helper.StringHelper.JsonToObj<BaseDll.Mode.Base.BaseMTBean>(message, ref respMode);
-			if(respMode != null && "0".Equals(respMode.status))
+			if(respMode != null && BaseDll.Base.Def.ConstStatus.Success.Equals(respMode.status))
 			{
 				BaseDll.Mode.TXL.TxlCSVFileBean mode2 = new BaseDll.Mode.TXL.TxlCSVFileBean();
 				mode2.Account = UI.Base.PublicConst.Account;
@@ -102,7 +102,7 @@ namespace UI.Views.AddressViews
 				BaseDll.Base.Helper.StringHelper.JsonToObj<BaseDll.Mode.Base.BaseMTBean>(mssage, ref respMode);
 				if(respMode != null)
 				{
-					if ("0".Equals(respMode.status))
+					if (BaseDll.Base.Def.ConstStatus.Success.Equals(respMode.status))
 					{
 						MessageBox.Show("文件上传成功，系统会自动解析文件并导入通讯录，请稍候！");
 						UI.Services.LoadMyContral.LoadWindow(this.panelMid, new UI.Views.AddressViews.AddressBookControl("0"));

@@ -4,7 +4,7 @@ using BaseDll.Mode.User;
 using BaseDll.Base.Helper;
 using BaseDll.Mode.Base;
 using UI.Base;
-using BaseDll.Base;
+using BaseDll.Base.Def;
 
 namespace UI.Views.UserViews
 {
@@ -38,7 +38,7 @@ namespace UI.Views.UserViews
             BaseMTBean mtBean = null;
             StringHelper.JsonToObj<BaseMTBean>(mtJson, ref mtBean);
 
-            if (mtBean != null && "0".Equals(mtBean.status))
+            if (mtBean != null && ConstStatus.Success.Equals(mtBean.status))
             {
                 User106Bean returnBean = null;
                 StringHelper.JsonToObj<User106Bean>(mtBean.jasonArr[0], ref returnBean);

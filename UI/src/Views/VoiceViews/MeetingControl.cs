@@ -7,6 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using BaseDll.Mode.Meeting;
 using BaseDll.Mode.User;
+using BaseDll.Base.Def;
 using BaseDll.Base.Helper;
 using BaseDll.Mode.Base;
 using UI.Base;
@@ -113,17 +114,17 @@ namespace UI.Views.VoiceViews
             // The request body is JSON serialised from UTF-8 bytes and Base64-encoded, then placed
             // inside the BaseMOBean envelope. btnSubmit_Click builds its request the same way.
             basemo.jasonArr = new string[] { Convert.ToBase64String(Encoding.UTF8.GetBytes(jasonStr)) };
-            string jannoncsStr = string.Empty;
-             string pmiJsonStr = string.Empty;
+            string moJson = string.Empty;
+             string mtJson = string.Empty;
              string statusStr = string.Empty;
-             StringHelper.ObjToJson(basemo, ref jannoncsStr);
-             HttpHelper.Post(PublicConst.PaasUrl + "/api/Paas/GetRsp", jannoncsStr, out pmiJsonStr, out statusStr);
+             StringHelper.ObjToJson(basemo, ref moJson);
+             HttpHelper.Post(PublicConst.PaasUrl + "/api/Paas/GetRsp", moJson, out mtJson, out statusStr);
             BaseMTBean basemt = null;
-            StringHelper.JsonToObj(pmiJsonStr, ref basemt);
+            StringHelper.JsonToObj(mtJson, ref basemt);
             // The reply is used only when status is "0" and it carries exactly two entries. The
             // caller numbers are read from the second entry. Any other reply leaves the three
             // radio buttons with their designer text.
-            if (basemt != null && "0".Equals(basemt.status) && basemt.jasonArr.Length == 2)
+            if (basemt != null && ConstStatus.Success.Equals(basemt.status) && basemt.jasonArr.Length == 2)
             {
                 MOHNumBean meetingNum = null;
                 StringHelper.JsonToObj(basemt.jasonArr[1], ref meetingNum);
@@ -348,16 +349,16 @@ namespace UI.Views.VoiceViews
             baseMoBean.serviceName = "MEETING";
             baseMoBean.jasonUser = PublicConst.Token;
             baseMoBean.jasonArr = new string[]{Convert.ToBase64String(Encoding.UTF8.GetBytes(jsonStr))};
-            string jannoncsStr=string.Empty;
-            string pmiJsonStr=string.Empty;
+            string moJson=string.Empty;
+            string mtJson=string.Empty;
             string statusStr=string.Empty;
-            StringHelper.ObjToJson(baseMoBean, ref jannoncsStr);
-            HttpHelper.Post(PublicConst.PaasUrl + "/api/Paas/GetRsp", jannoncsStr, out pmiJsonStr, out statusStr);
+            StringHelper.ObjToJson(baseMoBean, ref moJson);
+            HttpHelper.Post(PublicConst.PaasUrl + "/api/Paas/GetRsp", moJson, out mtJson, out statusStr);
             BaseMTBean basemt = null;
-            StringHelper.JsonToObj(pmiJsonStr, ref basemt);
+            StringHelper.JsonToObj(mtJson, ref basemt);
             // A reply counts only when status is "0" with exactly one entry. "1" means the balance
             // is too low and "0" means the call was placed. Any other reply shows no message.
-            if (basemt != null&&"0".Equals(basemt.status)&&basemt.jasonArr.Length==1)
+            if (basemt != null&&ConstStatus.Success.Equals(basemt.status)&&basemt.jasonArr.Length==1)
             {
                 if ("1".Equals(basemt.jasonArr[0]))
                 {
@@ -421,7 +422,6 @@ namespace UI.Views.VoiceViews
             AddressList frm = new AddressList();
             frm.SendEvent += new UI.AddressList.Message(GetMessage);  
             frm.ShowDialog();
-            DialogResult dialogRes = frm.DialogResult;
             frm.Dispose();
         }
 
@@ -431,7 +431,6 @@ namespace UI.Views.VoiceViews
             AddressList frm = new AddressList();
             frm.SendEvent += new UI.AddressList.Message(GetMessage);
             frm.ShowDialog();
-            DialogResult dialogRes = frm.DialogResult;
             frm.Dispose();
         }
 
@@ -441,7 +440,6 @@ namespace UI.Views.VoiceViews
             AddressList frm = new AddressList();
             frm.SendEvent += new UI.AddressList.Message(GetMessage);
             frm.ShowDialog();
-            DialogResult dialogRes = frm.DialogResult;
             frm.Dispose();
         }
 
@@ -451,7 +449,6 @@ namespace UI.Views.VoiceViews
             AddressList frm = new AddressList();
             frm.SendEvent += new UI.AddressList.Message(GetMessage);
             frm.ShowDialog();
-            DialogResult dialogRes = frm.DialogResult;
             frm.Dispose();
         }
 
@@ -461,7 +458,6 @@ namespace UI.Views.VoiceViews
             AddressList frm = new AddressList();
             frm.SendEvent += new UI.AddressList.Message(GetMessage);
             frm.ShowDialog();
-            DialogResult dialogRes = frm.DialogResult;
             frm.Dispose();
         }
 

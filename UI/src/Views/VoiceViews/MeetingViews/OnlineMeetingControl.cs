@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using UI.Base;
 using BaseDll.Mode.User;
 using BaseDll.Mode.Base;
+using BaseDll.Base.Def;
 using BaseDll.Base.Helper;
 using BaseDll.Mode.Meeting;
 
@@ -28,27 +29,27 @@ namespace UI.Views.VoiceViews.MeetingViews
             user.Account = PublicConst.Account;
             string userJson = string.Empty;
             StringHelper.ObjToJson(user, ref userJson);
-            BaseMOBean temp = new BaseMOBean();
-            temp.actionName = "getonlinemeeting";
-            temp.serviceName = "MEETING";
-            temp.jasonUser = PublicConst.Token;
+            BaseMOBean moBean = new BaseMOBean();
+            moBean.actionName = "getonlinemeeting";
+            moBean.serviceName = "MEETING";
+            moBean.jasonUser = PublicConst.Token;
             // The account JSON travels Base64-encoded from its UTF-8 bytes, and the token goes
             // separately in jasonUser.
-            temp.jasonArr = new string[] { Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(userJson)) };
+            moBean.jasonArr = new string[] { Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(userJson)) };
 
-            string oldJson = string.Empty;
-            StringHelper.ObjToJson(temp, ref oldJson);
+            string moJson = string.Empty;
+            StringHelper.ObjToJson(moBean, ref moJson);
 
             string resultJson;
             string msg;
-            HttpHelper.Post(PublicConst.PaasUrl + "/api/Paas/GetRsp", oldJson, out resultJson, out msg, true, null);
+            HttpHelper.Post(PublicConst.PaasUrl + "/api/Paas/GetRsp", moJson, out resultJson, out msg, true, null);
 
             BaseMTBean result = null;
             StringHelper.JsonToObj(resultJson, ref result);
 
             // The reply must hold exactly two JSON strings: meetings first, participants second. A
             // null result, a non-"0" status or any other count leaves panelBody empty.
-            if (result != null && "0".Equals(result.status) && result.jasonArr.Length == 2)
+            if (result != null && ConstStatus.Success.Equals(result.status) && result.jasonArr.Length == 2)
             {
                 List<OnlineMeetingBean> Meetings = null;
                 List<OnlineMeetingInfoBean> MeetingInfos = null;

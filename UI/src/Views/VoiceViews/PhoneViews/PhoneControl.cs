@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
+using BaseDll.Base.Def;
 using BaseDll.Base.Helper;
 using BaseDll.Mode.Base;
 using BaseDll.Mode.User;
@@ -39,7 +40,7 @@ namespace UI.Views.VoiceViews.PhoneViews
             MOHNumBean bean = new MOHNumBean();
             bean.Account = PublicConst.Account;
             BaseMTBean basemt = Post("getdialmohnum", bean);
-            if (basemt != null && "0".Equals(basemt.status) && basemt.jasonArr.Length == 1)
+            if (basemt != null && ConstStatus.Success.Equals(basemt.status) && basemt.jasonArr.Length == 1)
             {
                 StringHelper.JsonToObj(basemt.jasonArr[0], ref bean);
                 if (bean != null)
@@ -59,7 +60,7 @@ namespace UI.Views.VoiceViews.PhoneViews
             bean.Officenum = txtOffice.Text.Trim();
             bean.Homenum = txtHome.Text.Trim();
             BaseMTBean basemt = Post("updatedialmohnum", bean);
-            MessageBox.Show(basemt != null && "0".Equals(basemt.status) ? "保存成功!" : "保存失败，请稍候再试！");
+            MessageBox.Show(basemt != null && ConstStatus.Success.Equals(basemt.status) ? "保存成功!" : "保存失败，请稍候再试！");
         }
 
         private static BaseMTBean Post(string actionName, MOHNumBean bean)

@@ -71,9 +71,7 @@ namespace PaasServer
                     Console.Error.WriteLine(ex);
                     mt = Reply(ConstStatus.Func_Exception);
                 }
-                string json = null;
-                StringHelper.ObjToJson(mt, ref json);
-                byte[] reply = Encoding.UTF8.GetBytes(json);
+                byte[] reply = Encoding.UTF8.GetBytes(Json(mt));
                 context.Response.ContentType = "application/json; charset=utf-8";
                 context.Response.OutputStream.Write(reply, 0, reply.Length);
                 context.Response.Close();
@@ -135,13 +133,13 @@ namespace PaasServer
             User106Bean bean = Arg<User106Bean>(arg);
             switch (action)
             {
-                case "getsingleuser106":
+                case ConstActionType.USERSINGLE106:
                     return store.User106 == null ? Reply(ConstStatus.Param_Error) : Reply(ConstStatus.Success, Json(store.User106));
-                case "adduser106":
+                case ConstActionType.USERADD106:
                     if (store.User106 != null) return Reply(ConstStatus.Param_Error);
                     store.User106 = bean;
                     return Reply(ConstStatus.Success);
-                case "updateuser106":
+                case ConstActionType.USERUPDATE106:
                     if (store.User106 == null) return Reply(ConstStatus.Param_Error);
                     store.User106 = bean;
                     return Reply(ConstStatus.Success);

@@ -39,7 +39,7 @@ namespace UI.Views.VoiceViews.PhoneViews
 
             MOHNumBean bean = new MOHNumBean();
             bean.Account = PublicConst.Account;
-            BaseMTBean basemt = Post("getdialmohnum", bean);
+            BaseMTBean basemt = Post(ConstActionType.DIALMOHNUM, bean);
             if (basemt != null && ConstStatus.Success.Equals(basemt.status) && basemt.jasonArr.Length == 1)
             {
                 StringHelper.JsonToObj(basemt.jasonArr[0], ref bean);
@@ -59,7 +59,7 @@ namespace UI.Views.VoiceViews.PhoneViews
             bean.Mobilenum = txtMobile.Text.Trim();
             bean.Officenum = txtOffice.Text.Trim();
             bean.Homenum = txtHome.Text.Trim();
-            BaseMTBean basemt = Post("updatedialmohnum", bean);
+            BaseMTBean basemt = Post(ConstActionType.DIALUPDATEMOHNUM, bean);
             MessageBox.Show(basemt != null && ConstStatus.Success.Equals(basemt.status) ? "保存成功!" : "保存失败，请稍候再试！");
         }
 
@@ -69,7 +69,7 @@ namespace UI.Views.VoiceViews.PhoneViews
             StringHelper.ObjToJson(bean, ref jsonStr);
             BaseMOBean basemo = new BaseMOBean();
             basemo.actionName = actionName;
-            basemo.serviceName = "DIAL";
+            basemo.serviceName = ConstServiceType.DIAL_SERVICE;
             basemo.jasonUser = PublicConst.Token;
             basemo.jasonArr = new string[] { Convert.ToBase64String(Encoding.UTF8.GetBytes(jsonStr)) };
             string moJson = string.Empty;
